@@ -1,0 +1,12 @@
+namespace com.paypal.soap.api { 
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ebay:apis:eBLBaseComponents")]
+    public enum ButtonStatusType {
+        
+        /// <remarks/>
+        DELETE,
+    }
+}

@@ -1,0 +1,18 @@
+namespace com.paypal.soap.api { 
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ebay:apis:eBLBaseComponents")]
+    public enum LandingPageType {
+        
+        /// <remarks/>
+        None,
+        
+        /// <remarks/>
+        Login,
+        
+        /// <remarks/>
+        Billing,
+    }
+}

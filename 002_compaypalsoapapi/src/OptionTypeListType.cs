@@ -1,0 +1,21 @@
+namespace com.paypal.soap.api { 
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ebay:apis:eBLBaseComponents")]
+    public enum OptionTypeListType {
+        
+        /// <remarks/>
+        NoOptionType,
+        
+        /// <remarks/>
+        FULL,
+        
+        /// <remarks/>
+        EMI,
+        
+        /// <remarks/>
+        VARIABLE,
+    }
+}

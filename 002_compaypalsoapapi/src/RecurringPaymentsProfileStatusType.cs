@@ -1,0 +1,24 @@
+namespace com.paypal.soap.api { 
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ebay:apis:eBLBaseComponents")]
+    public enum RecurringPaymentsProfileStatusType {
+        
+        /// <remarks/>
+        ActiveProfile,
+        
+        /// <remarks/>
+        PendingProfile,
+        
+        /// <remarks/>
+        CancelledProfile,
+        
+        /// <remarks/>
+        ExpiredProfile,
+        
+        /// <remarks/>
+        SuspendedProfile,
+    }
+}

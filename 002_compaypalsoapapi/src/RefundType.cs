@@ -1,0 +1,21 @@
+namespace com.paypal.soap.api { 
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ebay:apis:eBLBaseComponents")]
+    public enum RefundType {
+        
+        /// <remarks/>
+        Other,
+        
+        /// <remarks/>
+        Full,
+        
+        /// <remarks/>
+        Partial,
+        
+        /// <remarks/>
+        ExternalDispute,
+    }
+}

@@ -1,0 +1,24 @@
+namespace com.paypal.soap.api { 
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ebay:apis:eBLBaseComponents")]
+    public enum TransactionEntityType {
+        
+        /// <remarks/>
+        None,
+        
+        /// <remarks/>
+        Auth,
+        
+        /// <remarks/>
+        Reauth,
+        
+        /// <remarks/>
+        Order,
+        
+        /// <remarks/>
+        Payment,
+    }
+}
