@@ -532,9 +532,10 @@ namespace EPiServer.Business.Commerce.Wizard
 
                             conn.Open();
                             System.Data.DataSet roleDataSet = new System.Data.DataSet();
-                            // The adapter opens its own connection from the same connection
-                            // string; the open conn is used by the commands below.
-                            new System.Data.SqlClient.SqlDataAdapter(roleOwnerQuery, conn.ConnectionString).Fill(roleDataSet);
+                            // The adapter opens its own connection from the builder's connection
+                            // string, which still holds the password that an open connection's own
+                            // string drops; the open conn is used by the commands below.
+                            new System.Data.SqlClient.SqlDataAdapter(roleOwnerQuery, connBuilder.ConnectionString).Fill(roleDataSet);
                             var cmd = new System.Data.SqlClient.SqlCommand(string.Empty, conn);
                             foreach (System.Data.DataRow row in roleDataSet.Tables[0].Rows)
                             {

@@ -127,7 +127,7 @@ namespace EPiServer.Install.Database
         public bool AllowSelectExistingLoginForProduct { get; set; }
 
         /// <summary>The product whose database this page sets up, shown in the page's title.</summary>
-        public string ProductName
+        public new string ProductName
         {
             get { return productGroupBox.Text; }
             set { productGroupBox.Text = value + " database"; }
