@@ -158,6 +158,7 @@ namespace Project.Tests
             {
                 var wizard = Stands.Show(new InstallCommerceSampleWizard(Stands.Script));
                 Stands.NextUntil<SelectSiteControl>(wizard);
+                wizard.Next();
                 try
                 {
                     wizard.LaunchSite();

@@ -11,7 +11,7 @@ namespace Project.Tests
         [Fact]
         public void SampleWizardLocksApplicationFilesAndEndsOnTheSummary()
         {
-            var wizard = Stands.Show(new InstallCommerceSampleWizard(Stands.Script) { ShowSummaryPage = true });
+            var wizard = Stands.Show(new InstallCommerceSampleWizard(Stands.Script));
             var list = wizard.CurrentPage.Controls.OfType<CheckedListBox>().Single();
             for (var i = 0; i < list.Items.Count; i++)
             {

@@ -8,6 +8,7 @@
 namespace EPiServer.Business.Commerce.Wizard.Start
 {
     using System;
+    using System.IO;
     using System.Linq;
     using System.Windows.Forms;
 
@@ -23,7 +24,7 @@ namespace EPiServer.Business.Commerce.Wizard.Start
             string setupFolder = null;
             if (setup >= 0 && setup + 1 < options.Count)
             {
-                setupFolder = options[setup + 1];
+                setupFolder = Path.GetFullPath(options[setup + 1]);
                 options.RemoveRange(setup, 2);
             }
 
@@ -68,8 +69,15 @@ namespace EPiServer.Business.Commerce.Wizard.Start
                 if (setupFolder != null)
                 {
                     manager.SelectedSiteName = site.SiteName;
-                    manager.SetupDatabaseLogin(manager.EcfConnectionString, manager.ServerConnectionString, site.SiteName, setupFolder);
-                    Console.WriteLine("Database login set up.");
+                    try
+                    {
+                        manager.SetupDatabaseLogin(manager.EcfConnectionString, manager.ServerConnectionString, site.SiteName, setupFolder);
+                        Console.WriteLine("Database login set up.");
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine("SetupDatabaseLogin: {0}: {1}", ex.GetType().Name, ex.Message);
+                    }
                 }
             }
 

@@ -140,7 +140,7 @@ namespace EPiServer.Install.UI.Controls
         }
     }
 
-    /// <summary>Lists the existing applications; the chosen one becomes the wizard's SelectedApplication.</summary>
+    /// <summary>Lists the existing applications; on Next the chosen one becomes the wizard's SelectedApplication.</summary>
     public class SelectSiteControl : UserControl
     {
         private readonly ListBox applicationListBox = new ListBox { Dock = DockStyle.Fill };
@@ -148,7 +148,13 @@ namespace EPiServer.Install.UI.Controls
         public SelectSiteControl(EPiServer.Install.CMS.UI.Wizards.InstallModuleWizard wizard)
         {
             applicationListBox.Items.AddRange(WebApplicationInfo.FromServer().ToArray());
-            applicationListBox.SelectedIndexChanged += (sender, e) => wizard.SelectedApplication = applicationListBox.SelectedItem as WebApplicationInfo;
+            wizard.ValidatingStep += (sender, e) =>
+            {
+                if (e.CurrentPage == this)
+                {
+                    wizard.SelectedApplication = applicationListBox.SelectedItem as WebApplicationInfo;
+                }
+            };
             if (applicationListBox.Items.Count > 0)
             {
                 applicationListBox.SelectedIndex = 0;
@@ -156,11 +162,6 @@ namespace EPiServer.Install.UI.Controls
 
             Controls.Add(applicationListBox);
             Controls.Add(new Label { Text = "Select the application to install into", Dock = DockStyle.Top });
-        }
-
-        public ListBox ApplicationListBox
-        {
-            get { return applicationListBox; }
         }
     }
 

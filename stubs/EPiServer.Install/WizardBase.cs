@@ -34,6 +34,7 @@ namespace EPiServer.Install.UI
         public WizardBase()
         {
             Text = "Installation";
+            ShowSummaryPage = true;
             Size = new Size(660, 520);
             StartPosition = FormStartPosition.CenterScreen;
             Banner = new PictureBox { Dock = DockStyle.Top, Height = 60, SizeMode = PictureBoxSizeMode.StretchImage };
@@ -60,6 +61,7 @@ namespace EPiServer.Install.UI
             get { return pages; }
         }
 
+        /// <summary>Whether the summary page follows the last page; it does unless turned off.</summary>
         public bool ShowSummaryPage { get; set; }
 
         public string SeedName { get; set; }
