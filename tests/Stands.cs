@@ -25,7 +25,7 @@ namespace Project.Tests
         static Stands()
         {
             Environment.SetEnvironmentVariable("IIS_APPLICATIONHOST_CONFIG", Path.Combine(Root, "stubs", "applicationHost.config"));
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs", "path") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("SQLCMDUSER", InstallerLogin);
             Environment.SetEnvironmentVariable("SQLCMDPASSWORD", InstallerPassword);
         }
