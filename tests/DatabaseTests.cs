@@ -27,6 +27,9 @@ namespace Project.Tests
             Assert.Equal(string.Empty, page.ErrorProviderControl.GetError(page.SQLServerComboBoxControl));
             Assert.Contains("FullTextServiceProperty('IsFullTextInstalled')", Stands.Sql.Batches.Last());
 
+            // The server's port given in its own box reaches the full-text check too.
+            page.SQLServerName = "127.0.0.1";
+            page.SQLServerPort = Stands.Sql.Port;
             page.DatabaseName = "Shop_1";
             wizard.Next();
             Assert.IsType<FolderPathControl>(wizard.CurrentPage);

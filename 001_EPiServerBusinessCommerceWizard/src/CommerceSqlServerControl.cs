@@ -108,13 +108,14 @@ namespace EPiServer.Business.Commerce.Wizard
 
         /// <summary>
         /// Builds a connection with no database named and a 10 second timeout, using either
-        /// integrated security or the installer's SQL login and password.
+        /// integrated security or the installer's SQL login and password. Server name and port
+        /// are joined by the connection factory, as for the Windows authentication test.
         /// </summary>
         private string GetServerConnectionString()
         {
             var builder = new SqlConnectionStringBuilder
                 {
-                    DataSource = this.SQLServerName, 
+                    DataSource = new SqlConnectionStringBuilder(new SqlServerConnectionFactory { ServerName = this.SQLServerName, ServerPort = this.SQLServerPort }.ConnectionString).DataSource, 
                     ConnectTimeout = 10
                 };
 
