@@ -7,6 +7,7 @@ namespace Project.Tests
     using System.Linq;
     using System.Net;
     using System.Threading;
+    using System.Threading.Tasks;
     using EPiServer.Business.Commerce.Wizard;
     using EPiServer.Install.UI.Controls;
     using Xunit;
@@ -100,11 +101,13 @@ namespace Project.Tests
             wizard.SetupDatabaseLogin(wizard.EcfConnectionString, wizard.ServerConnectionString, wizard.CommerceManagerSite.SiteName, Path.Combine(Stands.Root, "stubs", "setup"));
 
             var account = string.Format(@"[{0}\{1}$]", Environment.UserDomainName, Environment.MachineName);
+            var batches = Stands.Sql.Batches.Skip(before).ToList();
+            Assert.Matches(@"^CREATE LOGIN \[ecfDboPlaceHolder\] WITH PASSWORD = N'Ph[0-9A-F]{32}'$", batches[1]);
             Assert.Equal(
                 new[]
                 {
                     "IF DB_ID(N'EPiServerCommerceManager1') IS NULL CREATE DATABASE [EPiServerCommerceManager1]",
-                    "CREATE LOGIN [ecfDboPlaceHolder] WITH PASSWORD = N'ecfDboPlaceHolderPassword1'",
+                    batches[1],
                     "CREATE USER [ecfDboPlaceHolder] FOR LOGIN [ecfDboPlaceHolder]",
                     "EXEC sp_addrolemember 'db_owner', [ecfDboPlaceHolder]",
                     "CREATE LOGIN " + account + " FROM WINDOWS",
@@ -119,14 +122,20 @@ namespace Project.Tests
                     "DROP USER [ecfDboPlaceHolder]",
                     "DROP LOGIN [ecfDboPlaceHolder]"
                 },
-                Stands.Sql.Batches.Skip(before));
+                batches);
 
-            // A setup script reporting a login failure ends the setup before any account is changed.
+            // A setup script reporting a login failure after more output than a pipe holds throws
+            // with that output before any account is changed; the installer's password reaches it
+            // as one argument.
             var failing = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "SqlScripts"));
-            File.WriteAllText(Path.Combine(failing.FullName, "setup.bat"), "#!/bin/sh\necho \"Password validation failed.\"\n");
+            File.WriteAllText(Path.Combine(failing.FullName, "setup.bat"), "#!/bin/sh\necho \"$2\" > password\nhead -c 100000 /dev/zero | tr '\\0' .\necho \"Password validation failed.\"\n");
             Process.Start("chmod", "+x " + Path.Combine(failing.FullName, "setup.bat")).WaitForExit();
             before = Stands.Sql.Batches.Count;
-            wizard.SetupDatabaseLogin(wizard.EcfConnectionString, wizard.ServerConnectionString, "Shop", failing.Parent.FullName);
+            var server = new SqlConnectionStringBuilder(wizard.ServerConnectionString) { Password = "Installer Pw 1" }.ConnectionString;
+            var setup = Task.Run(() => wizard.SetupDatabaseLogin(wizard.EcfConnectionString, server, "Shop", failing.Parent.FullName));
+            Assert.Equal(0, Task.WaitAny(new Task[] { setup }, 60000));
+            Assert.EndsWith("Password validation failed.\n", setup.Exception?.InnerException.Message);
+            Assert.Equal("Installer Pw 1\n", File.ReadAllText(Path.Combine(failing.FullName, "password")));
             Assert.Equal(before, Stands.Sql.Batches.Count);
         }
 

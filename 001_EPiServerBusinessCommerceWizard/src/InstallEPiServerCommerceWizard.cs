@@ -29,9 +29,10 @@ namespace EPiServer.Business.Commerce.Wizard
         /// </summary>
         private const string PlaceHolderDbo = "ecfDboPlaceHolder";
         /// <summary>
-        /// Password handed to the setup script together with the placeholder login.
+        /// Password handed to the setup script together with the placeholder login, drawn at random
+        /// for each run so that a placeholder login that cleanup leaves behind has no known password.
         /// </summary>
-        private const string PlaceHolderDboPassword = "ecfDboPlaceHolderPassword1";
+        private static readonly string PlaceHolderDboPassword = NewPlaceHolderDboPassword();
 
         private LicenseControl _licenseControl;
         private WebSiteWizardHelper<CreateWebSiteControl> _managerSiteWizardHelper;
@@ -402,7 +403,7 @@ namespace EPiServer.Business.Commerce.Wizard
         /// <summary>
         /// Reads server and database from the user string, and credentials from the server string.
         /// It runs setup.bat from SqlScripts under setUpDir, then gives a Windows account db_owner
-        /// and removes the placeholder login.
+        /// and removes the placeholder login. A failure that the script reports is thrown.
         /// </summary>
         public void SetupDatabaseLogin(string userLoginConStr, string serverLoginConStr, string appName, string setUpDir)
         {
@@ -414,16 +415,17 @@ namespace EPiServer.Business.Commerce.Wizard
             {
                 // Integrated security sends two empty quoted arguments in place of credentials.
                 // For example, server db01, database Shop and app Mgr give "" "" "db01" "Shop"
-                // PlaceHolderDbo PlaceHolderDboPassword "Mgr", with the constants' values filled
-                // in.
+                // PlaceHolderDbo PlaceHolderDboPassword "Mgr", with the placeholder's name and
+                // password filled in.
                 arguments = string.Format(@"""" + @""" """" ""{0}"" ""{1}"" {2} {3} ""{4}""", connBuilder.DataSource, connBuilder.InitialCatalog, PlaceHolderDbo, PlaceHolderDboPassword, appName);
             }
             else
             {
-                // With SQL authentication the first two arguments are the login and password
-                // without quotes. For example, installer and pw give installer pw "db01" "Shop"
-                // followed by the same placeholder and app arguments.
-                arguments = string.Format(@"{0} {1}" + @" ""{2}"" ""{3}"" {4} {5} ""{6}""", serverConnBuilder.UserID, serverConnBuilder.Password, connBuilder.DataSource, connBuilder.InitialCatalog, PlaceHolderDbo, PlaceHolderDboPassword, appName);
+                // With SQL authentication the first two arguments are the login and password,
+                // quoted with any quote doubled, so spaces and shell characters stay inside them.
+                // For example, installer and p w give "installer" "p w" "db01" "Shop" followed by
+                // the same placeholder and app arguments.
+                arguments = string.Format(@"""{0}"" ""{1}""" + @" ""{2}"" ""{3}"" {4} {5} ""{6}""", serverConnBuilder.UserID.Replace("\"", "\"\""), serverConnBuilder.Password.Replace("\"", "\"\""), connBuilder.DataSource, connBuilder.InitialCatalog, PlaceHolderDbo, PlaceHolderDboPassword, appName);
             }
 
             System.Diagnostics.Process process = new System.Diagnostics.Process()
@@ -440,30 +442,32 @@ namespace EPiServer.Business.Commerce.Wizard
                 }
             };
 
-            // start the process
+            // start the process; standard error is read in the background while standard output is
+            // read here, so a script that fills either pipe does not block before it exits.
             process.Start();
-            process.WaitForExit();
+            System.Threading.Tasks.Task<string> errorReading = process.StandardError.ReadToEndAsync();
             string outputMessage = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
 
-            // Login-failure text in the script output ends the method without granting any access,
-            // unless the output also mentions 'sa', in which case it continues to the error-stream
-            // check.
+            // Login-failure text in the script output throws with that output before any access
+            // is granted, unless the output also mentions 'sa', in which case it continues to the
+            // error-stream check.
             if (outputMessage.Contains("Password validation failed") || outputMessage.Contains("not a valid login")
                 || outputMessage.Contains("does not exist"))
             {
                 if (!outputMessage.Contains("'sa'"))
                 {
-                    return;
+                    throw new System.Exception(outputMessage);
                 }
             }
 
-            string errorMessage = process.StandardError.ReadToEnd();
+            string errorMessage = errorReading.Result;
             process.WaitForExit();
-            // Any text at all on standard error also stops the method before accounts are changed.
+            // Any text at all on standard error also throws, with that text, before accounts are
+            // changed.
             if (errorMessage.Length != 0)
             {
-                return;
+                throw new System.Exception(errorMessage);
             }
             // The Windows account is added as db_owner before CleanUpDbSetup runs, because cleanup
             // hands the placeholder's roles to that same account. On IIS6 the network service
@@ -629,6 +633,21 @@ namespace EPiServer.Business.Commerce.Wizard
                 process.StandardError.ReadToEnd();
                 process.WaitForExit();
             }
+        }
+
+        /// <summary>
+        /// "Ph" and 32 hex digits from a cryptographic random source: upper case, lower case and
+        /// digits meet the server's password policy, and no character needs quoting for the script.
+        /// </summary>
+        private static string NewPlaceHolderDboPassword()
+        {
+            var bytes = new byte[16];
+            using (var random = System.Security.Cryptography.RandomNumberGenerator.Create())
+            {
+                random.GetBytes(bytes);
+            }
+
+            return "Ph" + System.BitConverter.ToString(bytes).Replace("-", string.Empty);
         }
 
         /// <summary>
