@@ -36,7 +36,7 @@ namespace EPiServer.Business.Commerce.Wizard
             {
                 try
                 {
-                    request.GetResponse();
+                    request.GetResponse().Close();
                     responded = true;
                 }
                 catch (System.Net.WebException)

@@ -505,7 +505,7 @@ namespace EPiServer.Business.Commerce.Wizard
                         WorkingDirectory = System.IO.Path.Combine(setupDir, "SqlScripts")
                     }
                 };
-                process.StartInfo.Arguments += string.Format("-S {0} -d {1} ", connBuilder.DataSource, connBuilder.InitialCatalog);
+                process.StartInfo.Arguments += string.Format("-S \"{0}\" -d \"{1}\" ", connBuilder.DataSource, connBuilder.InitialCatalog);
                 process.StartInfo.Arguments += argumentsArray[i];
                 process.StartInfo.RedirectStandardError = true;
                 process.StartInfo.RedirectStandardOutput = true;
@@ -612,7 +612,7 @@ namespace EPiServer.Business.Commerce.Wizard
                         WorkingDirectory = System.IO.Path.Combine(setupDir, "SqlScripts")
                     }
                 };
-                process.StartInfo.Arguments += string.Format("-S {0} -d {1} ", databaseServer, databaseName);
+                process.StartInfo.Arguments += string.Format("-S \"{0}\" -d \"{1}\" ", databaseServer, databaseName);
                 process.StartInfo.Arguments += argument;
                 process.StartInfo.RedirectStandardError = true;
                 process.StartInfo.RedirectStandardOutput = true;
@@ -680,14 +680,16 @@ namespace EPiServer.Business.Commerce.Wizard
                 || serverName.StartsWith(@".\"))
             {
                 //User information
-                Microsoft.Web.Administration.ServerManager serverManager = new Microsoft.Web.Administration.ServerManager();
-                Microsoft.Web.Administration.Site webSite = serverManager.Sites[this.SelectedSiteName];
-                if (!_isIIS7)
+                using (Microsoft.Web.Administration.ServerManager serverManager = new Microsoft.Web.Administration.ServerManager())
                 {
-                    return string.Format(@"{0}\ASPNET", System.Environment.MachineName);
-                }
+                    Microsoft.Web.Administration.Site webSite = serverManager.Sites[this.SelectedSiteName];
+                    if (!_isIIS7)
+                    {
+                        return string.Format(@"{0}\ASPNET", System.Environment.MachineName);
+                    }
 
-                return string.Format(@"IIS APPPOOL\{0}", webSite.Applications[0].ApplicationPoolName);
+                    return string.Format(@"IIS APPPOOL\{0}", webSite.Applications[0].ApplicationPoolName);
+                }
             }
             else
             {
