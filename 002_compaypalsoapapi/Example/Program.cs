@@ -1,4 +1,4 @@
-// Job L1: enum values of the SOAP schema written by XmlSerializer under their wire names and read back.
+// Enum values of the SOAP schema written by XmlSerializer under their wire names and read back.
 namespace com.paypal.soap.api.Example
 {
     using System;
