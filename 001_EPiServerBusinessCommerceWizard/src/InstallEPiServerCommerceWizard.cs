@@ -254,13 +254,13 @@ namespace EPiServer.Business.Commerce.Wizard
         /// </summary>
         private static void FeatureListBoxOnCheckFeature(object sender, ItemCheckEventArgs e)
         {
-            CheckedListBox controls = sender as CheckedListBox;
-            if (controls == null)
+            CheckedListBox featureListBox = sender as CheckedListBox;
+            if (featureListBox == null)
             {
                 return;
             }
 
-            var feature = controls.Items[e.Index] as EPiServer.Install.MetaData.InstallationFeature;
+            var feature = featureListBox.Items[e.Index] as EPiServer.Install.MetaData.InstallationFeature;
             if (feature != null)
             {
                 if (feature.ID.Equals("core") || feature.ID.Equals("installMediachaseFramework"))
