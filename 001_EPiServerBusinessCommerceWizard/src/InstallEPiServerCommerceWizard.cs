@@ -243,7 +243,7 @@ namespace EPiServer.Business.Commerce.Wizard
             CheckedListBox checkedListBox = field.GetValue(control) as CheckedListBox;
             if (checkedListBox != null)
             {
-                checkedListBox.ItemCheck += new ItemCheckEventHandler(FeatureListBoxOnCheckFeature);
+                checkedListBox.ItemCheck += FeatureListBoxOnCheckFeature;
             }
         }
 
