@@ -515,9 +515,9 @@ namespace EPiServer.Business.Commerce.Wizard
                 // start the process
                 process.Start();
                 process.WaitForExit();
-                string outputMessage = process.StandardOutput.ReadToEnd();
+                process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
-                string errorMessage = process.StandardError.ReadToEnd();
+                process.StandardError.ReadToEnd();
                 process.WaitForExit();
 
                 // Right after the role membership is removed and before DROP USER, ownership is
